@@ -1,0 +1,4 @@
+namespace TowersOfSeldenia
+{
+    public delegate void KnopGedruktDel(object sender, JaNeeEventArgs e);
+}
