@@ -537,7 +537,7 @@ namespace TowersOfSeldenia
         {
             if (e.Action == "yes")
             {
-                clsSaveGame save = (new clsSaveGame(stok1, stok2, stok3, level, aantalSeconden, aantalStappen, score, tempBlokVanStok, tempBlokVanStok, tempStokSelected));
+                clsSaveGame save = (new clsSaveGame(stok1, stok2, stok3, level, aantalSeconden, aantalStappen, score, tempBlokVanStok, tempBlockNr, tempStokSelected));
                 save.saveGame(); // saves game
                 tmr.Enabled = false;
                 this.Close();
