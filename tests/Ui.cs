@@ -64,7 +64,8 @@ namespace TowersOfSeldenia.Tests
                     f.Tag = "answered";
                     var text = f.GetType().GetField("msgbox_text", All);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    if (answer != null && text == null) answer(f); else f.Close();
+                    // The answer runs under its own timer: this one does not tick again until it returns.
+                    if (answer != null && text == null) seen.AddRange(Answer(() => answer(f))); else f.Close();
                 }
             };
             timer.Start();
