@@ -513,7 +513,8 @@ namespace TowersOfSeldenia
         }
 
         /// <summary>
-        /// This stops the clock, passes the final score to the win screen and disposes this form.
+        /// This stops the clock, passes the final score to the win screen and closes this form,
+        /// which also ends the dialog that frmGamemode shows it in.
         /// </summary>
         private void GameOver()
         {
@@ -526,7 +527,7 @@ namespace TowersOfSeldenia
             
             winScreen.Show();
             snd.stopAllSounds();
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>

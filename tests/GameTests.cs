@@ -123,14 +123,21 @@ namespace TowersOfSeldenia.Tests
         [Fact]
         public void GivingUpTakesThePenaltiesAndTheWinScreenLeadsToTheNameEntry()
         {
-            var game = new frmHanoi(false, 0, false, false);
-            game.Show();
-            Move(game, 1, 3);
-            for (int i = 0; i < 3; i++) Ui.Call(game, "tmr_Tick", null, null);
-            Ui.Tap(game, "pctClose");
-            Ui.Tap(Ui.Get<clsQuestion>(game, "vraag").pctNo);
+            var start = new frmStart();
+            Ui.Answer(() => start.Show());
+            Ui.Tap(start, "pctnew");
+            var menu = Ui.Open("frmGamemode");
+            Ui.Answer(() => Ui.Tap(menu, "pctnew"), f =>
+            {
+                var game = (frmHanoi)f;
+                Move(game, 1, 3);
+                for (int i = 0; i < 3; i++) Ui.Call(game, "tmr_Tick", null, null);
+                Ui.Tap(game, "pctClose");
+                Ui.Tap(Ui.Get<clsQuestion>(game, "vraag").pctNo);
+            });
 
-            Assert.True(game.IsDisposed);
+            Assert.True(menu.IsDisposed);
+            Assert.True(start.Enabled);
             var win = Ui.Open("frmGewonnen");
             Assert.Equal("989", Ui.Get<string>(Ui.Get<clsEindScore>(win, "eindScore"), "score"));
             Ui.Tap(win, "pctBG");
