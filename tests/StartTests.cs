@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,15 +13,16 @@ namespace TowersOfSeldenia.Tests
 
         /// <summary>
         /// Shows the menu as Program.Main does; its registration dialog is answered with free play
-        /// (returning the messages seen) or closed.
+        /// (adding the messages seen to seen, when given) or closed.
         /// </summary>
-        static frmStart Menu(bool freePlay, out System.Collections.Generic.List<string> seen)
+        static frmStart Menu(bool freePlay, List<string> seen = null)
         {
             var menu = new frmStart();
-            seen = Ui.Answer(() => menu.Show(), f =>
+            var answered = Ui.Answer(() => menu.Show(), f =>
             {
                 if (freePlay) Ui.Tap(f, "pctFreePlay"); else f.Close();
             });
+            if (seen != null) seen.AddRange(answered);
             return menu;
         }
 
@@ -39,8 +41,8 @@ namespace TowersOfSeldenia.Tests
         [Fact]
         public void FreePlayShowsTheFreeGameMessageAndTheMenuStartsFreeGames()
         {
-            System.Collections.Generic.List<string> seen;
-            var menu = Menu(true, out seen);
+            var seen = new List<string>();
+            var menu = Menu(true, seen);
 
             Assert.Equal("frmRegisterGame", seen[0]);
             Assert.StartsWith("The freegame allows you to play only the first 4 Levels!", seen[1]);
@@ -82,8 +84,7 @@ namespace TowersOfSeldenia.Tests
         [Fact]
         public void SoundSettingGoesIntoTheNextGame()
         {
-            System.Collections.Generic.List<string> seen;
-            var menu = Menu(false, out seen);
+            var menu = Menu(false);
             Ui.Tap(menu, "pctSound");
             Ui.Tap(menu, "pctnew");
             var quietMode = Ui.Open("frmGamemode");
@@ -105,14 +106,12 @@ namespace TowersOfSeldenia.Tests
         [Fact]
         public void InstructionsRunTheSlideshowAndCloseTenSecondsAfterTheTap()
         {
-            System.Collections.Generic.List<string> seen;
-            var menu = Menu(false, out seen);
+            var menu = Menu(false);
             Ui.Tap(menu, "pctinstr");
             var instructions = (frmInstructions)Ui.Open("frmInstructions");
             var picture = Ui.Get<PictureBox>(instructions, "pctBG");
             var timer = Ui.Get<Timer>(instructions, "tmr");
 
-            var first = picture.Image;
             Ui.Tap(picture);
             Assert.True(timer.Enabled);
             Assert.Equal(1000, timer.Interval);
@@ -141,15 +140,14 @@ namespace TowersOfSeldenia.Tests
         [Fact]
         public void QuitShowsTheEndScreenInAFreeGameAndEndsAtOnceWhenRegistered()
         {
-            System.Collections.Generic.List<string> seen;
-            var free = Menu(true, out seen);
+            var free = Menu(true);
             Ui.Tap(free, "pctquit");
             var ending = Ui.Open("frmEnding");
             Assert.False(free.IsDisposed);
             Ui.Tap(ending, "pctBG");
             Assert.True(free.IsDisposed && ending.IsDisposed);
 
-            var registered = Menu(false, out seen);
+            var registered = Menu(false);
             Ui.Tap(registered, "pctquit");
             Assert.True(registered.IsDisposed);
         }
