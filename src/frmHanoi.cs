@@ -565,6 +565,10 @@ namespace TowersOfSeldenia
             }
             vraag.Enabled = true;
             vraag.Visible = true;
+            // Mono stacks the question under the pictures when showing it brings up the scroll
+            // bars; moving it down and back to the front restacks it on top.
+            this.Controls.SetChildIndex(vraag, 1);
+            vraag.BringToFront();
             }
             else
             {
