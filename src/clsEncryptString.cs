@@ -14,6 +14,8 @@ namespace TowersOfSeldenia
 
             dcsp.Key = Encoding.GetBytes("KEY_HERE");
             dcsp.Mode = CipherMode.CBC;
+            // An all-zero IV, as a receiver that holds only the key uses; a random one is never sent.
+            dcsp.IV = new byte[8];
             dcsp.Padding = PaddingMode.Zeros;
             ICryptoTransform ict = dcsp.CreateEncryptor();
 

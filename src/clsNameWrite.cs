@@ -112,6 +112,7 @@ namespace TowersOfSeldenia
 
             Rectangle myDestination = new Rectangle(0,0,scaleme.scaleSize(_bgbar.Width, "w"), scaleme.scaleSize(_bgbar.Height, "h"));
             Rectangle mySource = new Rectangle(0, 0, _bgbar.Width, _bgbar.Height);
+            g.DrawImage(_bgbar, myDestination, mySource, GraphicsUnit.Pixel);
 
             Int32 name_lenght = _name.Length;
             // The first letter starts 20 units below the top, scaled as a height.

@@ -220,7 +220,7 @@ namespace TowersOfSeldenia
         private void toren3_Click(object sender, EventArgs e)
         {
             tempStokSelected = 3;
-            PerformAction(stok3, 4);
+            PerformAction(stok3, 3);
             toren1.Refresh();
             toren2.Refresh();
             toren3.Refresh();
@@ -289,14 +289,17 @@ namespace TowersOfSeldenia
 
         
         /// <summary>
-        /// This adds a level * 1000 bonus unless the game was resumed, then rebuilds all three pegs
-        /// with every disc on peg 1. The parameter hides the field of the same name.
+        /// This adds a level * 1000 bonus, then rebuilds all three pegs with every disc on peg 1.
+        /// A resumed game instead keeps its restored score, pegs and held stone for this level.
+        /// The parameter hides the field of the same name.
         /// </summary>
         private void SetLevel(int level)
         {
+            // The restored pegs count only while they hold this level's stones: a game saved
+            // between two levels, like every level after the resumed one, starts afresh.
+            resumedGame = resumedGame && stok1.Concat(stok2).Concat(stok3).Count(stone => stone != 0) + (tempBlockNr == 0 ? 0 : 1) == level + 2;
             if(!resumedGame){
             score = score + (level * 1000);
-            }
             action = "get";
            
             for (int i = 0; i < aantalLevels + 2; i++)
@@ -310,6 +313,13 @@ namespace TowersOfSeldenia
             for (int i = 0; i < (level + 2); i++)
             {
                 stok1[i] = (aantalLevels + 2) - i;
+            }
+            }
+            else
+            {
+                // The stone held when the game was saved is held again over the tower it came from.
+                action = tempBlockNr == 0 ? "get" : "set";
+                (tempStokSelected == 1 ? toren1 : tempStokSelected == 2 ? toren2 : toren3).setTempBlock(tempBlockNr);
             }
            
             // Levels outside 1 to 8 keep the previous label image.
@@ -494,6 +504,7 @@ namespace TowersOfSeldenia
                 else // training
                 {
                     // A training game ends after its single level.
+                    tmr.Enabled = false;
                     this.Close();
                 }
             }
@@ -508,6 +519,9 @@ namespace TowersOfSeldenia
         {
             score = score - (aantalStappen * ((aantalLevels + 1) - level));
             score = score - aantalSeconden;
+            // Charged once: the next level counts its own moves and seconds.
+            aantalStappen = 0;
+            aantalSeconden = 0;
             scoreObject.setScore(score); ;
             scoreObject.Invalidate();
         }
@@ -594,6 +608,7 @@ namespace TowersOfSeldenia
 
         private void showMessage(string msg)
         {
+            DisableTowers();
             pnlPopup.Visible = true;
         }
 

@@ -51,6 +51,7 @@ namespace TowersOfSeldenia
             }
            else
             {
+                tmr.Enabled = false;
                 this.Close();
             }
         }

@@ -125,6 +125,10 @@ namespace TowersOfSeldenia
             {
                 formsendscoreonline.Show();
             }
+            else
+            {
+                formsendscoreonline.Dispose();
+            }
             pctOnlineHighscore.Visible = false;
         }
 		/// <summary>

@@ -28,7 +28,7 @@ namespace TowersOfSeldenia.Tests
         /// Sets the level's stones on tower 3 but its smallest, left on tower 1, and makes the last
         /// move.
         /// </summary>
-        static void FinishLevel(frmHanoi game)
+        internal static void FinishLevel(frmHanoi game)
         {
             int level = Ui.Get<int>(game, "level");
             var stok1 = Ui.Get<int[]>(game, "stok1");
@@ -57,9 +57,10 @@ namespace TowersOfSeldenia.Tests
                 var game = (frmHanoi)f;
                 Assert.Equal(new[] { 10, 9, 8, 0 }, Ui.Get<int[]>(game, "stok1").Take(4));
                 Solve(game, 3, 1, 3, 2);
-                Assert.Equal(7, Ui.Get<int>(game, "aantalStappen"));
                 Assert.True(Ui.Get<Panel>(game, "pnlPopup").Visible);
+                Assert.False(Ui.Get<clsTower>(game, "toren3").Enabled);
                 Ui.Tap(Ui.Get<Panel>(game, "pnlPopup").Controls[0]);
+                Assert.True(Ui.Get<clsTower>(game, "toren3").Enabled);
                 Assert.Equal(new[] { 10, 9, 8, 7, 0 }, Ui.Get<int[]>(game, "stok1").Take(5));
                 f.Close();
             });
@@ -96,6 +97,12 @@ namespace TowersOfSeldenia.Tests
 
             Assert.Equal(1000 + 1000 - 7 * 8 - 5, Ui.Get<int>(game, "score"));
             Assert.Equal("1939", Ui.Get<string>(Ui.Get<clsScore>(game, "scoreObject"), "score"));
+
+            // Level 2 is charged its own moves and seconds only.
+            Ui.Tap(Ui.Get<Panel>(game, "pnlPopup").Controls[0]);
+            for (int i = 0; i < 2; i++) Ui.Call(game, "tmr_Tick", null, null);
+            Solve(game, 4, 1, 3, 2);
+            Assert.Equal(1939 + 2000 + 2000 - 15 * 7 - 2, Ui.Get<int>(game, "score"));
         }
 
         [Fact]

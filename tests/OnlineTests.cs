@@ -71,9 +71,11 @@ namespace TowersOfSeldenia.Tests
         }
 
         [Fact]
-        public void Encrypt3DESGivesWholeDesBlocksInBase64()
+        public void Encrypt3DESGivesWholeDesBlocksInBase64AndTheSameTextTheSameMessage()
         {
-            Assert.Equal(16, Convert.FromBase64String(new clsEncryptString().Encrypt3DES("id;anne;4321")).Length);
+            string message = new clsEncryptString().Encrypt3DES("id;anne;4321");
+            Assert.Equal(16, Convert.FromBase64String(message).Length);
+            Assert.Equal(message, new clsEncryptString().Encrypt3DES("id;anne;4321"));
         }
     }
 }

@@ -34,13 +34,16 @@ namespace TowersOfSeldenia.Tests
         }
 
         [Fact]
-        public void ResumeYesRestoresScoreLevelAndCountersAndDeletesTheFile()
+        public void ResumeYesRestoresScoreLevelCountersPegsAndHeldStoneAndDeletesTheFile()
         {
             var game = new frmHanoi(false, 0, false, false);
             game.Show();
             Ui.Set(game, "level", 3);
+            Ui.Call(game, "StartGame");
             Ui.Set(game, "score", 2500);
-            Ui.Set(game, "aantalStappen", 12);
+            Ui.Tap(game, "toren1");
+            Ui.Tap(game, "toren3");
+            Ui.Tap(game, "toren1");
             Ui.Call(game, "tmr_Tick", null, null);
             CloseAndAnswer(game, "yes");
 
@@ -55,9 +58,36 @@ namespace TowersOfSeldenia.Tests
             Assert.False(File.Exists(SaveFile));
             Assert.Equal(3, Ui.Get<int>(resumed, "level"));
             Assert.Equal(2500, Ui.Get<int>(resumed, "score"));
-            Assert.Equal(12, Ui.Get<int>(resumed, "aantalStappen"));
+            Assert.Equal(1, Ui.Get<int>(resumed, "aantalStappen"));
             Assert.Equal(1, Ui.Get<int>(resumed, "aantalSeconden"));
-            Assert.Equal(new[] { 10, 9, 8, 7, 6 }, Ui.Get<int[]>(resumed, "stok1").Take(5));
+            Assert.Equal(new[] { 10, 9, 8, 0 }, Ui.Get<int[]>(resumed, "stok1").Take(4));
+            Assert.Equal(new[] { 6, 0 }, Ui.Get<int[]>(resumed, "stok3").Take(2));
+            Assert.Equal(7, Ui.Get<int>(resumed, "tempBlockNr"));
+            Assert.Equal("set", Ui.Get<string>(resumed, "action"));
+
+            // The held stone goes back down, and the level after the resumed one gets its bonus.
+            Ui.Tap(resumed, "toren1");
+            Ui.Tap(resumed, "toren3");
+            Ui.Tap(resumed, "toren1");
+            GameTests.FinishLevel(resumed);
+            int score = Ui.Get<int>(resumed, "score");
+            Ui.Tap(Ui.Get<Panel>(resumed, "pnlPopup").Controls[0]);
+            Assert.Equal(score + 4000, Ui.Get<int>(resumed, "score"));
+        }
+
+        [Fact]
+        public void AGameSavedBetweenTwoLevelsResumesAtTheNextLevelAfresh()
+        {
+            var game = new frmHanoi(false, 0, false, false);
+            game.Show();
+            GameTests.FinishLevel(game);
+            int score = Ui.Get<int>(game, "score");
+            CloseAndAnswer(game, "yes");
+
+            var resumed = new frmHanoi(false, 0, true, false);
+            Assert.Equal(2, Ui.Get<int>(resumed, "level"));
+            Assert.Equal(score + 2000, Ui.Get<int>(resumed, "score"));
+            Assert.Equal(new[] { 10, 9, 8, 7, 0 }, Ui.Get<int[]>(resumed, "stok1").Take(5));
         }
 
         [Fact]

@@ -74,6 +74,14 @@ namespace TowersOfSeldenia.Tests
             var wall = Ui.Open("frmWallOfFame");
 
             var first = Ui.Get<clsNameAndScore>(wall, "score1");
+            var bar = Ui.Get<clsNameWrite>(first, "name");
+            using (var painted = new System.Drawing.Bitmap(bar.Width, bar.Height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(painted))
+                    Ui.Call(bar, "OnPaint", new PaintEventArgs(g, bar.ClientRectangle));
+                var barColour = ((System.Drawing.Bitmap)Ui.Get<System.Drawing.Image>(bar, "_bgbar")).GetPixel(0, 0);
+                Assert.Equal(barColour, painted.GetPixel(1, 1));
+            }
             Assert.Equal("high", Ui.Get<string>(Ui.Get<clsNameWrite>(first, "name"), "_name"));
             Assert.Equal("900", Ui.Get<string>(Ui.Get<clsScore>(first, "score"), "score"));
             Assert.Equal("low", Ui.Get<string>(Ui.Get<clsNameWrite>(Ui.Get<clsNameAndScore>(wall, "score2"), "name"), "_name"));
