@@ -51,7 +51,7 @@ namespace TowersOfSeldenia
         /// <summary>
         /// Delete key. Its handler removes the last letter.
         /// </summary>
-        System.Windows.Forms.PictureBox backslash = new PictureBox();
+        System.Windows.Forms.PictureBox pctBackspace = new PictureBox();
 
         /// <summary>
         /// Shows the name as it is typed and is updated after every key tap.
@@ -138,7 +138,7 @@ namespace TowersOfSeldenia
             pctV.Click += new EventHandler(pctV_Click);
             pctB.Click += new EventHandler(pctB_Click);
             pctN.Click += new EventHandler(pctN_Click);
-            backslash.Click += new EventHandler(backslash_Click);
+            pctBackspace.Click += new EventHandler(pctBackspace_Click);
             // Controls added first sit in front. The keys are added inside placeKeyboard, then the
             // name display and OK image, and the background last so it stays behind everything.
             // Adding pctBg earlier would hide the controls added after it.
@@ -156,7 +156,7 @@ namespace TowersOfSeldenia
         /// <summary>
         /// Delete key. On an empty name it does nothing, including no redraw.
         /// </summary>
-        void backslash_Click(object sender, EventArgs e)
+        void pctBackspace_Click(object sender, EventArgs e)
         {
             int len = _name.Length;
             if (len > 0)
@@ -448,7 +448,7 @@ namespace TowersOfSeldenia
             pctV.Image = TowersOfSeldenia.Properties.Resources.letter_28;
             pctB.Image = TowersOfSeldenia.Properties.Resources.letter_29;
             pctN.Image = TowersOfSeldenia.Properties.Resources.letter_30;
-            backslash.Image = TowersOfSeldenia.Properties.Resources.letter_31;
+            pctBackspace.Image = TowersOfSeldenia.Properties.Resources.letter_31;
 
             pctA.SizeMode = PictureBoxSizeMode.StretchImage;
             pctZ.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -476,7 +476,7 @@ namespace TowersOfSeldenia
             pctV.SizeMode = PictureBoxSizeMode.StretchImage;
             pctB.SizeMode = PictureBoxSizeMode.StretchImage;
             pctN.SizeMode = PictureBoxSizeMode.StretchImage;
-            backslash.SizeMode = PictureBoxSizeMode.StretchImage;
+            pctBackspace.SizeMode = PictureBoxSizeMode.StretchImage;
 
 
             // Each key's box is its own image's size scaled per axis. StretchImage then fills the
@@ -508,7 +508,7 @@ namespace TowersOfSeldenia
             pctV.Width = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_28.Width, "w");
             pctB.Width = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_29.Width, "w");
             pctN.Width = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_30.Width, "w");
-            backslash.Width = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_31.Width, "w");
+            pctBackspace.Width = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_31.Width, "w");
 
             pctA.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_03.Height, "h");
             pctZ.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_04.Height, "h");
@@ -536,7 +536,7 @@ namespace TowersOfSeldenia
             pctV.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_28.Height, "h");
             pctB.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_29.Height, "h");
             pctN.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_30.Height, "h");
-            backslash.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_31.Height, "h");
+            pctBackspace.Height = scaleme.scaleSize(TowersOfSeldenia.Properties.Resources.letter_31.Height, "h");
 
 
             // Every key in a column shares one Left. The next column is shifted left by the width
@@ -576,7 +576,7 @@ namespace TowersOfSeldenia
 
   
 
-            backslash.Left = x;
+            pctBackspace.Left = x;
 
             // Each key's Top is the previous key's Top plus that key's height, so keys touch with
             // no gap. For example, if 193 scales to 193 and every key is 20 high, Z starts at 213
@@ -645,7 +645,7 @@ namespace TowersOfSeldenia
 
 
             // y already includes N's height here, so the delete key sits directly under N.
-            backslash.Top = y;
+            pctBackspace.Top = y;
 
             this.Controls.Add(pctA);
             this.Controls.Add(pctZ);
@@ -675,7 +675,7 @@ namespace TowersOfSeldenia
             this.Controls.Add(pctB);
             this.Controls.Add(pctN);
 
-            this.Controls.Add(backslash);
+            this.Controls.Add(pctBackspace);
 		}
 
 		#region Windows Form Designer generated code

@@ -12,7 +12,7 @@ namespace TowersOfSeldenia.Tests
         static void Type(frmInsertName form, string keys)
         {
             foreach (char c in keys)
-                Ui.Tap(form, c == '<' ? "backslash" : "pct" + char.ToUpper(c));
+                Ui.Tap(form, c == '<' ? "pctBackspace" : "pct" + char.ToUpper(c));
         }
 
         [Fact]
