@@ -23,52 +23,52 @@ namespace TowersOfSeldenia
         private Image img10;
         private Image imgSteel;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 10
+        // Y-Coördinaat, breedte en hoogte van imgage 10
         private int _yImg10;
         private int _widthImg10;
         private int _heightImg10;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 9
+        // Y-Coördinaat, breedte en hoogte van imgage 9
         private int _yImg9;
         private int _widthImg9;
         private int _heightImg9;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 8
+        // Y-Coördinaat, breedte en hoogte van imgage 8
         private int _yImg8;
         private int _widthImg8;
         private int _heightImg8;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 7
+        // Y-Coördinaat, breedte en hoogte van imgage 7
         private int _yImg7;
         private int _widthImg7;
         private int _heightImg7;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 6
+        // Y-Coördinaat, breedte en hoogte van imgage 6
         private int _yImg6;
         private int _widthImg6;
         private int _heightImg6;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 5
+        // Y-Coördinaat, breedte en hoogte van imgage 5
         private int _yImg5;
         private int _widthImg5;
         private int _heightImg5;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 4
+        // Y-Coördinaat, breedte en hoogte van imgage 4
         private int _yImg4;
         private int _widthImg4;
         private int _heightImg4;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 3
+        // Y-Coördinaat, breedte en hoogte van imgage 3
         private int _yImg3;
         private int _widthImg3;
         private int _heightImg3;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 2
+        // Y-Coördinaat, breedte en hoogte van imgage 2
         private int _yImg2;
         private int _widthImg2;
         private int _heightImg2;
 
-        // Y-CoĂ¶rdinaat, breedte en hoogte van imgage 1
+        // Y-Coördinaat, breedte en hoogte van imgage 1
         private int _yImg1;
         private int _widthImg1;
         private int _heightImg1;
