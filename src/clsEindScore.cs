@@ -62,10 +62,9 @@ namespace TowersOfSeldenia
             // This returns the top y of the first digit, not a length. It sums the scaled heights
             // of all digits and splits the leftover panel height in half. For example, a panel
             // height of 300 and three digits 40 high give (300 - 120) / 2 = 90.
-            int test = score.Length;
             int ReturnScore = 0;
 
-            for (int i = 0; i < test; i++)
+            for (int i = 0; i < score.Length; i++)
             {
                 switch (score.Substring(i, 1))
                 {
@@ -112,8 +111,7 @@ namespace TowersOfSeldenia
             }
             // If the digits are taller than the panel, the result is negative and the stack starts
             // above the top edge, clipped at both ends.
-            int getal = (this.Height - ReturnScore) / 2;
-            return getal;
+            return (this.Height - ReturnScore) / 2;
         }
 
         /// <summary>

@@ -21,9 +21,7 @@ namespace TowersOfSeldenia
 
             byte[] buffer = Encoding.GetBytes(strString);
 
-            string gricedenc = Convert.ToBase64String(ict.TransformFinalBlock(buffer, 0, buffer.Length));
-
-            return gricedenc;
+            return Convert.ToBase64String(ict.TransformFinalBlock(buffer, 0, buffer.Length));
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace TowersOfSeldenia
                 Stream ReceiveStream = response.GetResponseStream();
                 StreamReader sr = new StreamReader(ReceiveStream);
 
-                string tmp = sr.ReadToEnd();
+                sr.ReadToEnd();
 
                 sr.Close();
                 response.Close();

@@ -13,8 +13,8 @@ namespace TowersOfSeldenia
 
         public clsScaledSize(int iWidth, int iHeight)
         {
-            scaledWidth = (double)iWidth;
-            scaledHeight = (double)iHeight;
+            scaledWidth = iWidth;
+            scaledHeight = iHeight;
 
             ratioHeight = originalHeight / iHeight;
             ratioWidth = originalWidth / iWidth;
@@ -26,13 +26,12 @@ namespace TowersOfSeldenia
             double newScaledSize;
             
             if (mode == "w") {
-                newScaledSize = (double)originalSize / ratioWidth;
+                newScaledSize = originalSize / ratioWidth;
             } else {
-                newScaledSize = (double)originalSize / ratioHeight;
+                newScaledSize = originalSize / ratioHeight;
             }
                             
-           int originalScaledSize = (int)newScaledSize;
-           return originalScaledSize;
+           return (int)newScaledSize;
         }
         
     }

@@ -522,7 +522,7 @@ namespace TowersOfSeldenia
             // Charged once: the next level counts its own moves and seconds.
             aantalStappen = 0;
             aantalSeconden = 0;
-            scoreObject.setScore(score); ;
+            scoreObject.setScore(score);
             scoreObject.Invalidate();
         }
 
@@ -552,7 +552,7 @@ namespace TowersOfSeldenia
         {
             if (e.Action == "yes")
             {
-                clsSaveGame save = (new clsSaveGame(stok1, stok2, stok3, level, aantalSeconden, aantalStappen, score, tempBlokVanStok, tempBlockNr, tempStokSelected));
+                clsSaveGame save = new clsSaveGame(stok1, stok2, stok3, level, aantalSeconden, aantalStappen, score, tempBlokVanStok, tempBlockNr, tempStokSelected);
                 save.saveGame(); // saves game
                 tmr.Enabled = false;
                 this.Close();
